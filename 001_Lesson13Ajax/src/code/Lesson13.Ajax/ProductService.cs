@@ -34,6 +34,7 @@ namespace Lesson2
             },
         };
 
+        [OperationContract]
         [WebGet(UriTemplate = "Products/{productId}")]
         public Product GetProduct(string productId)
         {
