@@ -16,6 +16,7 @@ etag=$(sed -n 's/^ETag: //p' <<< "$first")
 [[ $(curl -s -w %{http_code} -H "If-None-Match: $etag" ${base}Products/1) == 304 ]]; check "304 with no body for its ETag"
 unknown=$(curl -si ${base}Products/9)
 [[ $unknown == *'i:nil="true"'* && $unknown != *ETag* ]]; check "no product and no ETag for an unknown id"
+[[ $(mono bin/Client.exe $base) == *"StatusCode : NotModified"*": $etag"* ]]; check "client's second answer NotModified with the ETag"
 
 kill $host
 echo "$passed passed, $failed failed"

@@ -8,7 +8,7 @@ namespace Client
     {
         static void Main(string[] args)
         {
-            Uri baseAddress = new Uri("http://ipv4.fiddler:1000/Adventures/");
+            Uri baseAddress = new Uri(args.Length > 0 ? args[0] : "http://ipv4.fiddler:1000/Adventures/");
             using (HttpClient client = new HttpClient(baseAddress))
             {
                 EntityTag ETag = null;
