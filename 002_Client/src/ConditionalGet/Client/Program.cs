@@ -32,7 +32,7 @@ namespace Client
                     ETag = Response.Headers.ETag;
 
                     Console.WriteLine("StatusCode : {0}\n",
-                        (System.Net.HttpStatusCode)Response.StatusCode);
+                        Response.StatusCode);
                     Console.WriteLine("Content : {0}\n",
                         Response.Content.ReadAsString());
                     Console.WriteLine("ETag Değeri : {0}\n",
